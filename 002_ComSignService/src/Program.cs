@@ -120,8 +120,8 @@ namespace ComSignService
                 log.Flush();
                 object oLicenseResult = method_Init.Invoke(instance_Signer, oParameters);
                 // A failed licence check never continues to signing. SetLicense is called with the
-                // licence text, its return value is not read, and -3 is returned whatever happens,
-                // so signing can only take place on a later run.
+                // licence text, its result is reported, and -3 is returned whatever happens, so
+                // signing can only take place on a later run.
                 if (!oLicenseResult.Equals(oSUCCESS))
                 {
                     //**** place the path to the license here **********
@@ -137,9 +137,7 @@ namespace ComSignService
                     Console.WriteLine("Use Invoke to call the SetLicense method");
                     log.WriteLine("Use Invoke to call the SetLicense method");
                     log.Flush();
-                    method_Init.Invoke(instance_Signer, setLicenseParameters);
-                    // oResult still holds the Init result at this point, so these lines print
-                    // Init's value and not anything returned by SetLicense.
+                    oResult = method_Init.Invoke(instance_Signer, setLicenseParameters);
                     Console.WriteLine("SetLicense : " + oResult.ToString());
                     log.WriteLine("SetLicense error: " + oResult.ToString());
                     log.Close();

@@ -1,0 +1,49 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+
+namespace Security.Tests
+{
+    /// <summary>
+    /// Starts a built program under mono, as its users do, and collects what it prints.
+    /// </summary>
+    internal static class Runner
+    {
+        public static readonly string BinDir = Path.GetDirectoryName(typeof(Runner).Assembly.Location);
+
+        public static string NewFolder()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "sec-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            return dir;
+        }
+
+        public static (int Code, string Output) Run(string exe, string workDir, string[] env, params string[] args)
+        {
+            var psi = new ProcessStartInfo("mono", Quote(Path.Combine(BinDir, exe)) + " " + string.Join(" ", args.Select(Quote)))
+            {
+                WorkingDirectory = workDir,
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+                RedirectStandardError = true
+            };
+            psi.EnvironmentVariables["MONO_IOMAP"] = "all";
+            for (int i = 0; i + 1 < (env?.Length ?? 0); i += 2)
+                psi.EnvironmentVariables[env[i]] = env[i + 1];
+            using (var p = Process.Start(psi))
+            {
+                var err = p.StandardError.ReadToEndAsync();
+                string output = p.StandardOutput.ReadToEnd();
+                p.WaitForExit();
+                // A negative exit code reaches the shell as its low byte, e.g. -3 as 253.
+                return (p.ExitCode > 127 ? p.ExitCode - 256 : p.ExitCode, output + err.Result);
+            }
+        }
+
+        private static string Quote(string arg)
+        {
+            return "\"" + arg.Replace("\\", "\\\\").Replace("\"", "\\\"") + "\"";
+        }
+    }
+}
