@@ -718,17 +718,17 @@ namespace DorroVo
                 width = width * ratio;
             }
 
-            var xx = Convert.ToInt16(nLeft);
+            var xx = Convert.ToInt16(left);
             // PDF coordinates run up from the bottom of the page, so a top offset measured down
             // from the top edge is flipped. With a page Y of 842, top 100 and height 50, the
             // rectangle's lower edge is at 842 - 100 - 50 = 692. Convert.ToInt16 throws
             // OverflowException for values outside -32768..32767.
-            var yy = Convert.ToInt16(np.Y - Convert.ToInt16(nTop) - Convert.ToInt16(nHeight));
-            var w = Convert.ToInt16(nWidth);
-            var h = Convert.ToInt16(nHeight);
+            var yy = Convert.ToInt16(np.Y - Convert.ToInt16(top) - Convert.ToInt16(height));
+            var w = Convert.ToInt16(width);
+            var h = Convert.ToInt16(height);
 
-            oPdfSign.SignatureAdvancedPosition = new Rectangle(xx,yy, Convert.ToInt16(nWidth),
-                Convert.ToInt16(nHeight));
+            oPdfSign.SignatureAdvancedPosition = new Rectangle(xx,yy, w,
+                h);
           
             //SIGN APPEARANCE 
             oPdfSign.VisibleSignature = bVisible;

@@ -1,4 +1,3 @@
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Security.Cryptography.X509Certificates;
@@ -39,15 +38,7 @@ namespace Security.Tests
 
         private void Shell(string dir, string command, string args)
         {
-            var psi = new ProcessStartInfo(command, args) { WorkingDirectory = dir, UseShellExecute = false, RedirectStandardOutput = true };
-            psi.EnvironmentVariables["HOME"] = Home;
-            psi.EnvironmentVariables["XDG_CONFIG_HOME"] = Path.Combine(Home, ".config");
-            using (var p = Process.Start(psi))
-            {
-                p.StandardOutput.ReadToEnd();
-                p.WaitForExit();
-                Assert.Equal(0, p.ExitCode);
-            }
+            Assert.Equal(0, Runner.Exec(command, args, dir, new[] { "HOME", Home, "XDG_CONFIG_HOME", Path.Combine(Home, ".config") }).Code);
         }
 
         public (int Code, string Output) Sign(string workDir, params string[] args)
@@ -86,9 +77,7 @@ namespace Security.Tests
 
         private static string Pdfsig(string pdf)
         {
-            var psi = new ProcessStartInfo("pdfsig", "\"" + pdf + "\"") { UseShellExecute = false, RedirectStandardOutput = true };
-            using (var p = Process.Start(psi))
-                return p.StandardOutput.ReadToEnd();
+            return Runner.Exec("pdfsig", Runner.Quote(pdf), Runner.BinDir, null).Output;
         }
 
         [Fact]

@@ -21,7 +21,15 @@ namespace Security.Tests
 
         public static (int Code, string Output) Run(string exe, string workDir, string[] env, params string[] args)
         {
-            var psi = new ProcessStartInfo("mono", Quote(Path.Combine(BinDir, exe)) + " " + string.Join(" ", args.Select(Quote)))
+            return Exec("mono", Quote(Path.Combine(BinDir, exe)) + " " + string.Join(" ", args.Select(Quote)), workDir, env);
+        }
+
+        /// <summary>
+        /// Runs a command with MONO_IOMAP=all and the given environment variables (name, value, ...).
+        /// </summary>
+        public static (int Code, string Output) Exec(string command, string arguments, string workDir, string[] env)
+        {
+            var psi = new ProcessStartInfo(command, arguments)
             {
                 WorkingDirectory = workDir,
                 UseShellExecute = false,
@@ -41,7 +49,7 @@ namespace Security.Tests
             }
         }
 
-        private static string Quote(string arg)
+        public static string Quote(string arg)
         {
             return "\"" + arg.Replace("\\", "\\\\").Replace("\"", "\\\"") + "\"";
         }
