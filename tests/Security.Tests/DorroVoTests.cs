@@ -40,6 +40,7 @@ namespace Security.Tests
             Shell("pkcs11-tool", $"--module {Module} --login --pin {Pin} --write-object c.der --type cert --id 01");
             Shell("pkcs11-tool", $"--module {Module} --login --pin {Pin} --write-object k.der --type privkey --id 01");
             Shell("ln", $"-sf {Module} \"lib/c:\\\\Windows\\\\System32\\\\asepkcs.dll\"");
+            Shell("ln", $"-sf {Module} \"lib/c:\\\\Windows\\\\System32\\\\eTPKCS11.dll\"");
             Shell("ln", $"-sf {Module} \"{Runner.BinDir}\\\\ido\\\\idoPKCS.dll\"");
             Thumbprint = new X509Certificate2(Path.Combine(Dir, "c.der")).Thumbprint;
             Serial = new ExternalSignature(Module).GetSmartCards(Module).Single().TokenSerial;
@@ -160,6 +161,16 @@ namespace Security.Tests
             Assert.Equal(hsm.Thumbprint, certificate.Thumbprint);
             Assert.Equal(hsm.Serial, new ExternalSignature(SoftHsmFixture.Module).GetSerialNumber(SoftHsmFixture.Pin, ""));
             Assert.ThrowsAny<Exception>(() => new ExternalSignature(SoftHsmFixture.Module, "9999", hsm.Serial).GetCertificatesFromSmartCard());
+        }
+
+        [Fact]
+        public void SerialNumberAndCertificateNameComeFromTheCard()
+        {
+            // The fixed module name is found through LD_LIBRARY_PATH, which a process reads at its start.
+            string code = "Console.WriteLine(DorroVo.frmMain.GetSerialNumber(\"1234\") + \"/\" + DorroVo.frmMain.GetCertificateName(\"1234\", \"\") + \"/\" + DorroVo.frmMain.GetSerialNumber(\"9999\") + \"/\");";
+            var run = Runner.Exec("csharp", "-r:" + Runner.Quote(Path.Combine(Runner.BinDir, "DorroVo.exe")) + " -e " + Runner.Quote(code), hsm.Dir, hsm.Env);
+            Assert.Contains(hsm.Serial + "/Dana Signer//", run.Output);
+            Assert.Contains("Failed trying to get serial number with error : Method C_Login returned CKR_PIN_INCORRECT", run.Output);
         }
 
         [Fact]
