@@ -10,8 +10,8 @@ namespace Security.Tests
     public class TalveTecTests
     {
         /// <summary>
-        /// Starts the document server stand-in on a free loopback port over the given documents and
-        /// returns its URL; the server is killed when the test process ends or by the caller.
+        /// Starts the document server stand-in on a free loopback port over the given documents; the
+        /// caller kills it.
         /// </summary>
         private static Process StartServer(string documentsJson, out string url, params string[] files)
         {
@@ -44,13 +44,11 @@ namespace Security.Tests
         [Fact]
         public void TestModeLogsInAndLists()
         {
-            using (var server = StartServer("[]", out string url))
-            {
-                var run = Talvetec("test", url, "alice", "secret", "15000", Runner.NewFolder());
-                server.Kill();
-                Assert.Equal(0, run.Code);
-                Assert.Equal("200", run.Output.Trim());
-            }
+            var server = StartServer("[]", out string url);
+            var run = Talvetec("test", url, "alice", "secret", "15000", Runner.NewFolder());
+            server.Kill();
+            Assert.Equal(0, run.Code);
+            Assert.Equal("200", run.Output.Trim());
         }
 
         [Fact]
@@ -63,14 +61,12 @@ namespace Security.Tests
                 { 'document_id': 4, 'document_name': 'meta.pdf', 'file': 'meta.pdf',
                   'metadatas': [ { 'metadata_key': 'case', 'metadata_value': '77' } ] } ]";
             string target = Runner.NewFolder();
-            using (var server = StartServer(json, out string url, "a1.pdf", "a2.pdf", "err.pdf", "meta.pdf"))
-            {
-                var run = Talvetec("run", url, "alice", "secret", "15000", target + "/");
-                Assert.Contains("4 Documents found", run.Output);
-                var again = Talvetec("run", url, "alice", "secret", "15000", target);
-                server.Kill();
-                Assert.Contains("There is no documents to pull at the moment", again.Output);
-            }
+            var server = StartServer(json, out string url, "a1.pdf", "a2.pdf", "err.pdf", "meta.pdf");
+            var run = Talvetec("run", url, "alice", "secret", "15000", target + "/");
+            var again = Talvetec("run", url, "alice", "secret", "15000", target);
+            server.Kill();
+            Assert.Contains("4 Documents found", run.Output);
+            Assert.Contains("There is no documents to pull at the moment", again.Output);
 
             Assert.StartsWith("content of a", File.ReadAllText(Path.Combine(target, "a.pdf")));
             Assert.True(File.Exists(Path.Combine(target, "a_1.pdf")) || File.Exists(Path.Combine(target, "a_2.pdf")));
@@ -93,13 +89,13 @@ namespace Security.Tests
                 { 'document_id': 1, 'document_name': '../escape.pdf', 'file': 'escape.pdf' },
                 { 'document_id': 2, 'document_name': 'gone.pdf', 'file': 'gone.pdf' } ]";
             string target = Runner.NewFolder();
-            using (var server = StartServer(json, out string url, "escape.pdf"))
-            {
-                Assert.Contains("Error Code 101", Talvetec("test", url, "alice", "wrong", "15000", target).Output);
-                Assert.Contains("Error Code 103", Talvetec("run", url, "alice", "secret", "15000", target + "|x").Output);
-                run = Talvetec("run", url, "alice", "secret", "15000", target);
-                server.Kill();
-            }
+            var server = StartServer(json, out string url, "escape.pdf");
+            string refused = Talvetec("test", url, "alice", "wrong", "15000", target).Output;
+            string illegal = Talvetec("run", url, "alice", "secret", "15000", target + "|x").Output;
+            run = Talvetec("run", url, "alice", "secret", "15000", target);
+            server.Kill();
+            Assert.Contains("Error Code 101", refused);
+            Assert.Contains("Error Code 103", illegal);
             Assert.Contains("Error Code 104 – Could not download file: ../escape.pdf", run.Output);
             Assert.Contains("Error Code 104 – Could not download file: gone.pdf", run.Output);
             Assert.Empty(Directory.GetFiles(target));
