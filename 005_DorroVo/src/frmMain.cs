@@ -727,8 +727,7 @@ namespace DorroVo
             var w = Convert.ToInt16(width);
             var h = Convert.ToInt16(height);
 
-            oPdfSign.SignatureAdvancedPosition = new Rectangle(xx,yy, w,
-                h);
+            oPdfSign.SignatureAdvancedPosition = new Rectangle(xx,yy, w, h);
           
             //SIGN APPEARANCE 
             oPdfSign.VisibleSignature = bVisible;

@@ -48,8 +48,7 @@ namespace Security.Tests
 
         private void Shell(string command, string args)
         {
-            var run = Runner.Exec(command, args, Dir, Env);
-            Assert.True(run.Code == 0, run.Output);
+            Runner.Shell(command, args, Dir, Env);
         }
     }
 
@@ -189,10 +188,7 @@ namespace Security.Tests
         public void CommandLineSigningReadsTheCardThenMeetsTheSignLibLicence()
         {
             string dir = Runner.NewFolder();
-            var document = new PdfSharp.Pdf.PdfDocument();
-            document.AddPage();
-            string pdf = Path.Combine(dir, "doc.pdf");
-            document.Save(pdf);
+            string pdf = Runner.MakePdf(dir, 1);
             string cache = Path.Combine(Runner.BinDir, "cer.txt");
             File.Delete(cache);
 

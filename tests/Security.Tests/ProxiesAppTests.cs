@@ -38,7 +38,7 @@ namespace Security.Tests
 
         private void Shell(string dir, string command, string args)
         {
-            Assert.Equal(0, Runner.Exec(command, args, dir, new[] { "HOME", Home, "XDG_CONFIG_HOME", Path.Combine(Home, ".config") }).Code);
+            Runner.Shell(command, args, dir, new[] { "HOME", Home, "XDG_CONFIG_HOME", Path.Combine(Home, ".config") });
         }
 
         public (int Code, string Output) Sign(string workDir, params string[] args)
@@ -54,16 +54,6 @@ namespace Security.Tests
         public ProxiesAppTests(ProxiesAppFixture fixture)
         {
             this.fixture = fixture;
-        }
-
-        private static string MakePdf(string dir, int pages)
-        {
-            var document = new PdfDocument();
-            for (int i = 0; i < pages; i++)
-                document.AddPage();
-            string path = Path.Combine(dir, "doc.pdf");
-            document.Save(path);
-            return path;
         }
 
         private static string[] Arguments(string pdf, string name, string pin, string page = "1")
@@ -83,7 +73,7 @@ namespace Security.Tests
         [Fact]
         public void SignsTheChosenPageWithTheChosenTextAndSetsTheSuccessEvent()
         {
-            string pdf = MakePdf(Runner.NewFolder(), 3);
+            string pdf = Runner.MakePdf(Runner.NewFolder(), 3);
             var run = fixture.Sign(Runner.BinDir, Arguments(pdf, ProxiesAppFixture.Name, ProxiesAppFixture.Pin, "2"));
 
             Assert.Equal(0, run.Code);
@@ -104,7 +94,7 @@ namespace Security.Tests
         [Fact]
         public void ARefusedPinIsRecordedAndNotOfferedAgain()
         {
-            string pdf = MakePdf(Runner.NewFolder(), 1);
+            string pdf = Runner.MakePdf(Runner.NewFolder(), 1);
             string record = pdf + ".txt";
             var run = fixture.Sign(Runner.BinDir, Arguments(pdf, ProxiesAppFixture.Name, "1111"));
             Assert.Equal(5, run.Code);
@@ -135,7 +125,7 @@ namespace Security.Tests
             string sample = Path.Combine(dir, "C:", "Users", "User", "Desktop", "bugs", "sample", "23_07_19");
             Directory.CreateDirectory(sample);
             Directory.CreateDirectory(Path.Combine(dir, "C:", "temp"));
-            File.Move(MakePdf(dir, 1), Path.Combine(sample, "4045706_ScannedDocs.pdf"));
+            File.Move(Runner.MakePdf(dir, 1), Path.Combine(sample, "4045706_ScannedDocs.pdf"));
             File.Copy(Arguments(Path.Combine(dir, "x.pdf"), "", "")[16], Path.Combine(dir, "C:", "temp", "signature.jpg"));
 
             var run = fixture.Sign(dir);
@@ -154,11 +144,11 @@ namespace Security.Tests
             Assert.Equal(2, run.Code);
             Assert.Contains("WrongPDFEvent", run.Output);
 
-            run = fixture.Sign(Runner.BinDir, Arguments(MakePdf(dir, 1), "Nobody Known", ProxiesAppFixture.Pin));
+            run = fixture.Sign(Runner.BinDir, Arguments(Runner.MakePdf(dir, 1), "Nobody Known", ProxiesAppFixture.Pin));
             Assert.Equal(3, run.Code);
             Assert.Contains("NoCertificateEvent", run.Output);
 
-            run = fixture.Sign(Runner.BinDir, Arguments(MakePdf(dir, 1), "No Card Signer", ProxiesAppFixture.Pin));
+            run = fixture.Sign(Runner.BinDir, Arguments(Runner.MakePdf(dir, 1), "No Card Signer", ProxiesAppFixture.Pin));
             Assert.Equal(6, run.Code);
             Assert.Contains("NoSmartCardEvent", run.Output);
         }

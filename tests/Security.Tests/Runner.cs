@@ -49,6 +49,28 @@ namespace Security.Tests
             }
         }
 
+        /// <summary>
+        /// Runs a set-up command, which must succeed.
+        /// </summary>
+        public static void Shell(string command, string arguments, string workDir, string[] env)
+        {
+            var run = Exec(command, arguments, workDir, env);
+            Xunit.Assert.True(run.Code == 0, run.Output);
+        }
+
+        /// <summary>
+        /// Writes an empty PDF of that many pages as doc.pdf in the folder.
+        /// </summary>
+        public static string MakePdf(string dir, int pages)
+        {
+            var document = new PdfSharp.Pdf.PdfDocument();
+            for (int i = 0; i < pages; i++)
+                document.AddPage();
+            string path = Path.Combine(dir, "doc.pdf");
+            document.Save(path);
+            return path;
+        }
+
         public static string Quote(string arg)
         {
             return "\"" + arg.Replace("\\", "\\\\").Replace("\"", "\\\"") + "\"";
