@@ -210,9 +210,8 @@ namespace ProxiesApp
             }
             catch (System.Exception ex)
             {
-                // This takes the last Win32 error rather than the exception's HRESULT, and
-                // compares it with the same card codes.
-                int errorCode = System.Runtime.InteropServices.Marshal.GetLastWin32Error();
+                // The code is taken from the exception's HRESULT and compared with the card codes.
+                int errorCode = System.Runtime.InteropServices.Marshal.GetHRForException(ex);
 
                 Program.Write2Log("Document signing failed : " + ex.Message + " : " + errorCode.ToString());
 
@@ -409,7 +408,7 @@ namespace ProxiesApp
                 // The signed output overwrites the input PDF in place. err is already SIGN_FAIL,
                 // so a failure while signing or writing reports that.
                 File.WriteAllBytes(args[0], sGT.ApplyDigitalSignature()); //Output path
-                Program.Write2Log("Document " + args[0] + " on page " + args[10] + " successfully signed");
+                Program.Write2Log("Document " + args[0] + " on page " + (args.Length > 10 ? args[10] : "") + " successfully signed");
                 err = (int)SignResults.SIGN_SUCCESS;
 
                 return err;
