@@ -28,8 +28,11 @@ namespace TalveTec
                 SyletorMobileService.GetInstance().Authenticate(args[2], args[3], int.Parse(args[4]));
 
                 // Strips trailing separators and a stray quote, e.g. "C:\Docs\" arrives as
-                // C:\Docs" when the shell escapes the closing quote; this yields C:\Docs.
+                // C:\Docs" when the shell escapes the closing quote; this yields C:\Docs. A drive
+                // root keeps its separator, so C:\ doesn't become the drive-relative C:.
                 string pathToSave = args[5].TrimEnd('\\').TrimEnd('/').TrimEnd('"');
+                if (pathToSave.EndsWith(":"))
+                    pathToSave += "\\";
 
                 // A colon is allowed only at index 1 for a drive letter, so "C:\a:b" is rejected
                 // while "C:\a" passes.

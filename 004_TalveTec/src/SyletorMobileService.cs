@@ -85,7 +85,9 @@ namespace TalveTec
 
                     var model = JsonConvert.DeserializeObject<LoginResultTo>(response.Content.ReadAsStringAsync().Result);
                     _mAccessToken = model.AccessToken;
-                    _mBaseServerUrl = model.ServerAPIUrl.Replace("/api", "").TrimEnd('/');
+                    // Only the path loses "/api", so a host such as api.example.com stays whole.
+                    var apiUrl = new Uri(model.ServerAPIUrl);
+                    _mBaseServerUrl = apiUrl.GetLeftPart(UriPartial.Authority) + apiUrl.AbsolutePath.Replace("/api", "").TrimEnd('/');
                     _mServerMode = model.ServerMode;
                 }
             }

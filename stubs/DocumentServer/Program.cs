@@ -27,7 +27,7 @@ namespace DocumentServer
                 return 1;
             }
 
-            string baseUrl = "http://127.0.0.1:" + args[0];
+            string baseUrl = "http://+:" + args[0];
             string folder = args[4];
             JArray documents = JArray.Parse(File.ReadAllText(Path.Combine(folder, "documents.json")));
             var tokens = new HashSet<string>();
@@ -53,7 +53,7 @@ namespace DocumentServer
                     {
                         string token = Guid.NewGuid().ToString("N");
                         tokens.Add(token);
-                        body = Json(new JObject { ["token"] = token, ["url"] = baseUrl + "/api", ["mode"] = "production" });
+                        body = Json(new JObject { ["token"] = token, ["url"] = "http://" + request.Url.Authority + "/api", ["mode"] = "production" });
                     }
                     else
                         response.StatusCode = 401;

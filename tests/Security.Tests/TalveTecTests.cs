@@ -46,9 +46,13 @@ namespace Security.Tests
         {
             var server = StartServer("[]", out string url);
             var run = Talvetec("test", url, "alice", "secret", "15000", Runner.NewFolder());
+            // Reached as api.example through the proxy setting, the server answers an API URL whose
+            // host starts with "api".
+            var apiHost = Runner.Run("TalveTec.exe", Runner.BinDir, new[] { "http_proxy", url }, "test", url.Replace("127.0.0.1", "api.example"), "alice", "secret", "15000", Runner.NewFolder());
             server.Kill();
             Assert.Equal(0, run.Code);
             Assert.Equal("200", run.Output.Trim());
+            Assert.Equal("200", apiHost.Output.Trim());
         }
 
         [Fact]
